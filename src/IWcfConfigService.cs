@@ -2,9 +2,6 @@ using System.ServiceModel;
 
 namespace WcfExtension
 {
-    /// <summary>
-    /// Contract of the central config service that hands out the log settings.
-    /// </summary>
     [ServiceContract]
     public interface IWcfConfigService
     {

@@ -24,15 +24,16 @@ namespace WcfExtension
             var key = contratcType.FullName;
             // Throws KeyNotFoundException unless Init ran for this type first; the key is the
             // type's full name, so a contract and an implementation never share an entry.
-            return wcfLogSettings[key];
+            lock (locker)
+            {
+                return wcfLogSettings[key];
+            }
         }
         /// <param name="type">允许接口和实体类,当type是接口的时候，必须是WCF的接口，返回的是客户端配置。
         ///                                     当type是实体类型的时候，返回的是服务端配置</param>
         public static void Init(System.Type type)
         {
             var typeName = type.FullName;
-            // Reads in Current take no lock, so they may run while Init is changing the
-            // dictionary.
             lock (locker)
             {
                 if (wcfLogSettings.ContainsKey(typeName))

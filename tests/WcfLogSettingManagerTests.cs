@@ -18,6 +18,11 @@ namespace WcfExtension
         public void ContractGetsClientSetting()
         {
             WcfLogSettingManager.Init<IWcfConfigService>();
+            var init = System.Threading.Tasks.Task.Run(() => WcfLogSettingManager.Init<IWcfConfigService>());
+            while (!init.IsCompleted)
+            {
+                WcfLogSettingManager.Current<IWcfConfigService>();
+            }
             var setting = Assert.IsType<WcfLogClientSetting>(WcfLogSettingManager.Current<IWcfConfigService>());
             Assert.True(setting.Enabled);
         }
