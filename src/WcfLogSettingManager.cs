@@ -19,9 +19,9 @@ namespace WcfExtension
             return Current(typeof(T));
         }
 
-        public static WcfLogSetting Current(System.Type contratcType)
+        public static WcfLogSetting Current(System.Type contractType)
         {
-            var key = contratcType.FullName;
+            var key = contractType.FullName;
             // Throws KeyNotFoundException unless Init ran for this type first; the key is the
             // type's full name, so a contract and an implementation never share an entry.
             lock (locker)
